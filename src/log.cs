@@ -1,0 +1,62 @@
+using System;
+using System.Text;
+
+namespace VelnoVan
+{
+    public static class log
+    {
+        private static object _thisLock = new object();
+        public static bool enablelog = true;
+        public static bool file_output_mode = false;
+
+        public static string FilePath { get; set; }
+
+        public static void TraceOut(String msg)
+        {
+            try
+            {
+                // A null msg throws here, and the empty catch swallows it, so nothing is logged.
+                byte[] msgBytes = Encoding.Unicode.GetBytes(msg);
+                // UTF-16 uses two bytes per char, so the limit is 5120 chars. Longer messages are
+                // dropped whole, not truncated.
+                if (msgBytes.Length > (10 * 1024))
+                {
+                    return;
+                }
+                // The array is pinned so the garbage collector cannot move it while native code
+                // reads through the raw pointer.
+                System.Runtime.InteropServices.GCHandle hglobal_str_array = System.Runtime.InteropServices.GCHandle.Alloc(msgBytes, System.Runtime.InteropServices.GCHandleType.Pinned);
+                IntPtr ptr_str_array = hglobal_str_array.AddrOfPinnedObject();
+
+                // The length passed is in bytes, not characters.
+                NativeMethods.TraceOutput(msgBytes.Length, ptr_str_array);
+                hglobal_str_array.Free();
+            }
+            catch
+            {
+
+            }
+        }
+
+        public static void TraceOutCritical(String msg)
+        {
+            try
+            {
+                byte[] msgBytes = Encoding.Unicode.GetBytes(msg);
+                if (msgBytes.Length > (10 * 1024))
+                {
+                    return;
+                }
+                System.Runtime.InteropServices.GCHandle hglobal_str_array = System.Runtime.InteropServices.GCHandle.Alloc(msgBytes, System.Runtime.InteropServices.GCHandleType.Pinned);
+                IntPtr ptr_str_array = hglobal_str_array.AddrOfPinnedObject();
+
+                NativeMethods.TraceOutputCritical(msgBytes.Length, ptr_str_array);
+                hglobal_str_array.Free();
+            }
+            catch
+            {
+
+            }
+        }
+    }
+}
