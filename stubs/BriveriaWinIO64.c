@@ -1,8 +1,8 @@
 /*
  * Stand-in for the vendor's native BriveriaWinIO64.dll, which can't be had here. It exports only
- * the two functions that src/JM001.cs declares. Each call decodes its len bytes of UTF-16LE into
- * UTF-8 and appends one line, marked by the function that received it, to the file that the
- * environment variable TRACE_FILE names, or writes it to stderr when TRACE_FILE is unset.
+ * the two functions that src/NativeMethods.cs declares. Each call decodes its len bytes of
+ * UTF-16LE into UTF-8 and appends one line, marked by the function that received it, to the file
+ * that the environment variable TRACE_FILE names, or writes it to stderr when TRACE_FILE is unset.
  */
 #include <stdio.h>
 #include <stdlib.h>
