@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Text;
 
 namespace VelnoVan
@@ -25,12 +26,12 @@ namespace VelnoVan
                 }
                 // The array is pinned so the garbage collector cannot move it while native code
                 // reads through the raw pointer.
-                System.Runtime.InteropServices.GCHandle hglobal_str_array = System.Runtime.InteropServices.GCHandle.Alloc(msgBytes, System.Runtime.InteropServices.GCHandleType.Pinned);
-                IntPtr ptr_str_array = hglobal_str_array.AddrOfPinnedObject();
+                GCHandle pinned_str_array = GCHandle.Alloc(msgBytes, GCHandleType.Pinned);
+                IntPtr ptr_str_array = pinned_str_array.AddrOfPinnedObject();
 
                 // The length passed is in bytes, not characters.
                 NativeMethods.TraceOutput(msgBytes.Length, ptr_str_array);
-                hglobal_str_array.Free();
+                pinned_str_array.Free();
             }
             catch
             {
@@ -47,11 +48,11 @@ namespace VelnoVan
                 {
                     return;
                 }
-                System.Runtime.InteropServices.GCHandle hglobal_str_array = System.Runtime.InteropServices.GCHandle.Alloc(msgBytes, System.Runtime.InteropServices.GCHandleType.Pinned);
-                IntPtr ptr_str_array = hglobal_str_array.AddrOfPinnedObject();
+                GCHandle pinned_str_array = GCHandle.Alloc(msgBytes, GCHandleType.Pinned);
+                IntPtr ptr_str_array = pinned_str_array.AddrOfPinnedObject();
 
                 NativeMethods.TraceOutputCritical(msgBytes.Length, ptr_str_array);
-                hglobal_str_array.Free();
+                pinned_str_array.Free();
             }
             catch
             {
