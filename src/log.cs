@@ -27,10 +27,9 @@ namespace VelnoVan
                 // The array is pinned so the garbage collector cannot move it while native code
                 // reads through the raw pointer.
                 GCHandle pinned_str_array = GCHandle.Alloc(msgBytes, GCHandleType.Pinned);
-                IntPtr ptr_str_array = pinned_str_array.AddrOfPinnedObject();
 
                 // The length passed is in bytes, not characters.
-                NativeMethods.TraceOutput(msgBytes.Length, ptr_str_array);
+                NativeMethods.TraceOutput(msgBytes.Length, pinned_str_array.AddrOfPinnedObject());
                 pinned_str_array.Free();
             }
             catch
@@ -49,9 +48,8 @@ namespace VelnoVan
                     return;
                 }
                 GCHandle pinned_str_array = GCHandle.Alloc(msgBytes, GCHandleType.Pinned);
-                IntPtr ptr_str_array = pinned_str_array.AddrOfPinnedObject();
 
-                NativeMethods.TraceOutputCritical(msgBytes.Length, ptr_str_array);
+                NativeMethods.TraceOutputCritical(msgBytes.Length, pinned_str_array.AddrOfPinnedObject());
                 pinned_str_array.Free();
             }
             catch
